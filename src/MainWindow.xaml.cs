@@ -295,28 +295,28 @@ namespace FancyAnimation
                     MenuShapeAnimation(MenuSeperatorMain);
                     break;
                 case 4:
-                    MenuTextAnimation(Menu1);
-                    break;
-                case 5:
                     MenuShapeAnimation(MenuSeperator1);
                     break;
-                case 6:
-                    MenuTextAnimation(Menu2);
+                case 5:
+                    MenuTextAnimation(Menu1);
                     break;
-                case 7:
+                case 6:
                     MenuShapeAnimation(MenuSeperator2);
                     break;
-                case 8:
-                    MenuTextAnimation(Menu3);
+                case 7:
+                    MenuTextAnimation(Menu2);
                     break;
-                case 9:
+                case 8:
                     MenuShapeAnimation(MenuSeperator3);
                     break;
+                case 9:
+                    MenuTextAnimation(Menu3);
+                    break;
                 case 10:
-                    MenuTextAnimation(Menu4);
+                    MenuShapeAnimation(MenuSeperator4);
                     break;
                 case 11:
-                    MenuShapeAnimation(MenuSeperator4);
+                    MenuTextAnimation(Menu4);
                     break;
                 // The 12th tick only stops the timer. MenuItemCounter is never reset, so the
                 // reveal cannot be replayed by starting the timer again.
